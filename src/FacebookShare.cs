@@ -1,6 +1,5 @@
 using UnityEngine;
 using Facebook.Unity;
-using UnityEngine.UI;
 
 public class FacebookShare : MonoBehaviour {
 

@@ -1,6 +1,4 @@
 using UnityEngine;
-using GooglePlayGames;
-using GooglePlayGames.BasicApi;
 
 /// <summary>
 /// Main-menu controller. BackChange holds the open screen, and Escape (in Update) and the on-screen

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Holds product IDs set in the editor. It has no runtime behaviour of its own.

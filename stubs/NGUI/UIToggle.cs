@@ -1,0 +1,7 @@
+// Stand-in for NGUI: UIToggle, an on/off checkbox.
+using UnityEngine;
+
+public class UIToggle : MonoBehaviour
+{
+    public bool value { get; set; }
+}
