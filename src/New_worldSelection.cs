@@ -512,8 +512,6 @@ public class New_worldSelection : MonoBehaviour {
 
         FbSprite_Social = GameObject.Find("FaceBook").GetComponent<UISprite>();
 
-        // The counter reads "Total_Diamond". BuyDimonds below writes a different key,
-        // "TotalDiamond".
         Tot_Dimonds.text = PlayerPrefs.GetInt("Total_Diamond").ToString();
 
     }
@@ -1493,15 +1491,14 @@ public class New_worldSelection : MonoBehaviour {
 		}
 
 		/// <summary>
-		/// Adds 1000 diamonds under "TotalDiamond" and pushes the save to the cloud. The menu
-		/// counter reads "Total_Diamond".
+		/// Adds 1000 diamonds under "Total_Diamond" and pushes the save to the cloud.
 		/// </summary>
 		public static void BuyDimonds()
 		{
 			int Tot_Diamond = 0;
-			Tot_Diamond = PlayerPrefs.GetInt ("TotalDiamond");
+			Tot_Diamond = PlayerPrefs.GetInt ("Total_Diamond");
 			Tot_Diamond += 1000;
-			PlayerPrefs.SetInt ("TotalDiamond", Tot_Diamond);
+			PlayerPrefs.SetInt ("Total_Diamond", Tot_Diamond);
 			CloudSaveNew.Instance.DirectSaveToCloud ();
 		}
 

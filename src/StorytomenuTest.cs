@@ -157,7 +157,7 @@ public class StorytomenuTest : MonoBehaviour {
 		PlayerPrefs.SetFloat("music",0.5f);
 		storysfxSlider.value=PlayerPrefs.GetFloat("sfx");
 		storymusicSlider.value=PlayerPrefs.GetFloat("music");
-		PlayerPrefs.SetInt("TotalDiamond",0);
+		PlayerPrefs.SetInt("Total_Diamond",0);
 		PlayerPrefs.SetInt("Skip_Enable",1);
 		}
 

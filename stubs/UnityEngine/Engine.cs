@@ -34,6 +34,8 @@ namespace UnityEngine
             Time.Reset();
             Input.Reset();
             Application.Reset();
+            AudioListener.Reset();
+            GUI.Reset();
         }
 
         /// <summary>Adds a scene to the build order: its index, name and the builder that creates its objects.</summary>
