@@ -383,11 +383,11 @@ public static class LevelScene
         Box(Obj("Camelion_L", hazards, -2f, 8 * Step + 3f, -1f, "CamelionLftTap"), 1.5f, 1.5f, 1.5f);
 
         // Lizard: walks once the hand passes under it.
-        GameObject lizard = Obj("Lizard_1", hazards, 0f, 9 * Step + 10f, 1f, "DeadPin");
+        GameObject lizard = Obj("Lizard_1", hazards, 0f, 9 * Step + 10f, 0f, "DeadPin");
         lizard.AddComponent<AudioSource>();
         lizard.AddComponent<Animation>();
         Box(lizard, 1f, 1f, 2f);
-        lizard.AddComponent<Lizard>().checkpointNo = 2;
+        lizard.AddComponent<Lizard>().checkpointNo = 3; // above the flag of checkpoint 3
         Achievement("Salamender_Achiv_13", hazards, 9);
 
         // Bees (levels 9 to 45): an animated holder, the BeeRot, and a bee for each world.
@@ -408,6 +408,13 @@ public static class LevelScene
                 b.endpos = beeEnd;
             }
             rot.AddComponent<BeeRot>();
+            // A bee on its own beside them, patrolling between the markers and diving at the player below.
+            GameObject free = Obj("Bee_Free", hazards, -3f, 8 * Step + 8f, 0f, "Bee");
+            Box(free, 1.2f, 3f, 4.5f);
+            free.AddComponent<Animation>();
+            Bee fb = free.AddComponent<Bee>();
+            fb.startposs = beeStart;
+            fb.endpos = beeEnd;
             Achievement("Bee_Achiv_3", hazards, 9);
         }
 
@@ -420,9 +427,9 @@ public static class LevelScene
         fire.FireSound = Clip("FireJet");
         fire.PlayerFire = FindInactive(Player + "/" + Body + "/PlayerFire");
 
-        // Fireballs fall from a spawner above step 8 onto a floor that takes them back.
+        // Fireballs fall from a spawner above step 8 onto a floor that takes them back; FireInst
+        // makes the spawner's own looping source.
         GameObject balls = Obj("FireBalls", hazards, -1.5f, 8 * Step + 12f, 0f);
-        balls.AddComponent<AudioSource>();
         FireInst fi = balls.AddComponent<FireInst>();
         fi.fireball = Prefab(prefabs, "Fireball");
         fi.fireBall = Clip("FireBall");

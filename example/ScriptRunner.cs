@@ -210,6 +210,12 @@ public class ScriptRunner
                 else if (a[0] == "off") Console.SetOut(TextWriter.Null);
                 else throw new CommandError("log wants on or off, not '" + a[0] + "'");
                 break;
+            case "app":
+                // Leaving the app and coming back: Unity sends OnApplicationPause to every script.
+                if (a.Length != 1 || (a[0] != "pause" && a[0] != "resume")) throw new CommandError("usage: app pause|resume");
+                foreach (GameObject go in Engine.Objects.Where(o => o.activeInHierarchy).ToList())
+                    go.SendMessage("OnApplicationPause", a[0] == "pause", SendMessageOptions.DontRequireReceiver);
+                break;
             default:
                 throw new CommandError("unknown command '" + command + "'");
         }
@@ -350,8 +356,8 @@ public class ScriptRunner
     static void Tell(bool trigger, string suffix, GameObject to, GameObject other)
     {
         if (to == null || other == null || !to.activeInHierarchy) return;
-        Collider otherCollider = other.GetComponent<Collider>();
-        if (otherCollider == null) return;
+        Collider otherCollider = other.GetComponent<Collider>(), own = to.GetComponent<Collider>();
+        if (otherCollider == null || own == null || !otherCollider.enabled || !own.enabled) return; // physics skips a disabled collider
         if (trigger) to.SendMessage("OnTrigger" + suffix, otherCollider, SendMessageOptions.DontRequireReceiver);
         else to.SendMessage("OnCollision" + suffix, new Collision(otherCollider), SendMessageOptions.DontRequireReceiver);
     }

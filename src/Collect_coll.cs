@@ -76,11 +76,11 @@ public class Collect_coll : MonoBehaviour
 		}
 		if (collision.GetComponent<Collider>().tag == "LeftStop")
 		{
-			Collect_coll.OnLeft = true;
+			Collect_coll.OnLeft = PlayerController.lftUndrAttk = true;
 		}
 		if (collision.GetComponent<Collider>().tag == "RightStop")
 		{
-			Collect_coll.OnRight = true;
+			Collect_coll.OnRight = PlayerController.RghtUndrAttak = true;
 		}
 		// Knife pickup shows both knife meshes and sets the static flag other scripts read.
 		if (collision.GetComponent<Collider>().tag == "Knife")
@@ -101,11 +101,11 @@ public class Collect_coll : MonoBehaviour
 	{
 		if (collision.GetComponent<Collider>().tag == "LeftStop")
 		{
-			Collect_coll.OnLeft = false;
+			Collect_coll.OnLeft = PlayerController.lftUndrAttk = false;
 		}
 		if (collision.GetComponent<Collider>().tag == "RightStop")
 		{
-			Collect_coll.OnRight = false;
+			Collect_coll.OnRight = PlayerController.RghtUndrAttak = false;
 		}
 	}
 

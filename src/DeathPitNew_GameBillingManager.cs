@@ -58,6 +58,9 @@ public class DeathPitNew_GameBillingManager
 				// The diamonds are a consumable, so they can be bought again.
 				AndroidInAppPurchaseManager.instance.consume (result.purchase.SKU);
 				New_worldSelection.BuyDimonds ();
+				// Bought in a level (its earn-diamonds panel): the level's running total, which it saves back, gets them too.
+				if (gameplayGUIBtns.instance != null)
+					coillisiontest.totalDiamondToSave += 1000;
 			} else if (DeathPit_GamePlay.Removeads) {
 				New_worldSelection.RemoveAds ();
 			} else if (DeathPit_GamePlay.ujjo_Unlock) {

@@ -46,8 +46,8 @@ public class FinalStory : MonoBehaviour
 				blackScreen.alpha -= 0.003f;
 			}
 
-			// Passing 1.3 swaps cameras, stops the climb and reverses the fade.
-			if (blackScreen.alpha >= 1.3f)
+			// Full black swaps cameras, stops the climb and reverses the fade.
+			if (blackScreen.alpha >= 1f)
 			{
 				once = true;
 				cam_2.SetActive(true);

@@ -48,7 +48,7 @@ public class FireInst : MonoBehaviour
         if (gameObject.GetComponent<AudioSource>() == null)
         {
             gameObject.AddComponent<AudioSource>();
-            fireBall1As = gameObject.GetComponent<AudioSource>();
+            fireBall1As = FireBall_forAudioSourceMute = gameObject.GetComponent<AudioSource>();
             fireBall1As.GetComponent<AudioSource>().clip = fireBall;
             fireBall1As.maxDistance = 300;
             fireBall1As.playOnAwake = false;

@@ -664,7 +664,7 @@ public class coillisiontest : MonoBehaviour {
             HighScore_Label.text = LC_HighScore.ToString("F2")+"  Sec";
 
 
-            Prev_HighScore.text = PlayerPrefs.GetFloat(High_Score).ToString("F2") + " Sec";
+            Prev_HighScore.text = Prev_hScore.ToString("F2") + " Sec";
 
             //Hide Hud
             hide_hud = true;
@@ -677,6 +677,7 @@ public class coillisiontest : MonoBehaviour {
                 if (!stop_hs && hs_timer > 3)
                 {
                     IsHighScored = true;
+                    PlayerPrefs.SetFloat(High_Score, LC_HighScore);
 
                     TweenAlpha.Begin(gameplayGUIBtns.Highscore_Blur, 0.5f, 1);
 
@@ -1028,6 +1029,14 @@ public class coillisiontest : MonoBehaviour {
             }
 
         }
+    }
+
+    /// <summary>
+    /// ArrowTranslate's hit sends this: the same blood as a "DeadPin" hit.
+    /// </summary>
+    void InstBloodParticle()
+    {
+        Instantiate(BloodPar, BloodPos.position, Quaternion.identity);
     }
 
     /// <summary>

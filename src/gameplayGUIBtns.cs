@@ -259,8 +259,7 @@ public class gameplayGUIBtns : MonoBehaviour
         }
 
         Transform[] children = gameObject.transform.GetComponentsInChildren<Transform>();
-        // loadLevel is never assigned in this class, so these keys end in its default 0, giving
-        // "star1_0", "star2_0" and "star3_0" rather than keys for CurrLevelNo.
+        loadLevel = CurrLevelNo;
         Star1 = string.Format("{0}{1}", "star1_", loadLevel.ToString());
         Star2 = string.Format("{0}{1}", "star2_", loadLevel.ToString());
         Star3 = string.Format("{0}{1}", "star3_", loadLevel.ToString());
@@ -534,8 +533,8 @@ public class gameplayGUIBtns : MonoBehaviour
         PlayerPrefs.SetInt("checkpoint_act3", 0);
         PlayerPrefs.SetInt("checkpoint_act4", 0);
         coillisiontest.life = true;
-        // The fade receives CurrLevelNo + 1 as its target rather than a scene name.
-        InitiateShader.Fade(Application.loadedLevelName, Color.black, 1f, CurrLevelNo + 1);
+        // The fade receives the build index of this level (Level_N is at index N) as its target.
+        InitiateShader.Fade(Application.loadedLevelName, Color.black, 1f, CurrLevelNo);
         coillisiontest.hide_hud = false;
         gameover_yes.volume = AudioManager.sfxVolume;
         gameover_yes.Play();

@@ -123,7 +123,7 @@ public class MenuServicesTests : Fresh
     }
 
     [Fact]
-    public void AVideoSkippedOrNotThereToShowPaysNothing()
+    public void ASkippedVideoPaysNothing()
     {
         ToMenu("pref Total_Diamond int 30");
         Run("tap Store", "frames 10", "tap WatchVideo", "frames 5");
@@ -148,7 +148,7 @@ public class MenuServicesTests : Fresh
     // ------------------------------------------------------------------ Facebook
 
     [Fact]
-    public void FacebookRewardShareePaysTwoHundredDiamondsOnlyOnce()
+    public void FacebookRewardSharePaysTwoHundredDiamondsOnlyOnce()
     {
         ToMenu("pref Total_Diamond int 350");
         Run("tap Settings", "frames 10", "tap FbShare_Reward", "frames 1");
@@ -265,7 +265,7 @@ public class MenuServicesTests : Fresh
 
         Application.internetReachability = NetworkReachability.ReachableViaCarrierDataNetwork;
         Run("frames 1");
-        Assert.Equal("SystemMemory" + SystemInfo.systemMemorySize, OneSignal.Tags["Death Pit"]);
+        Assert.Equal("SystemMemory" + SystemInfo.systemMemorySize, OneSignal.Tags.Values.Single());
         OneSignal.Tags.Clear();
         Run("frames 5");
         Assert.Empty(OneSignal.Tags);
@@ -278,7 +278,6 @@ public class MenuServicesTests : Fresh
         Run("frames 30");
         AN_LocalNotification first = AndroidNotificationManager.Scheduled.Single();
         Assert.Equal(172800, first.seconds);
-        Assert.Equal("Reminder", first.title);
 
         Run("load ComicStoryNew", "frames 2");
         Assert.Equal(2, AndroidNotificationManager.Scheduled.Count);

@@ -33,6 +33,7 @@ namespace UnityEngine
             building = false;
             Time.Reset();
             Input.Reset();
+            Screen.Reset();
             Application.Reset();
             AudioListener.Reset();
             GUI.Reset();

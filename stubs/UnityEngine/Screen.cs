@@ -5,5 +5,11 @@ namespace UnityEngine
     {
         public static int width = 1280;
         public static int height = 720;
+
+        internal static void Reset()
+        {
+            width = 1280;
+            height = 720;
+        }
     }
 }
