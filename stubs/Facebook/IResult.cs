@@ -10,7 +10,6 @@ namespace Facebook.Unity
 
     public interface IShareResult : IResult
     {
-        string PostId { get; }
     }
 
     public class ShareResult : IShareResult

@@ -6,7 +6,6 @@ public class FingerGestures
     [Flags]
     public enum SwipeDirection
     {
-        None = 0,
         Right = 1 << 0,
         Left = 1 << 1,
         Up = 1 << 2,

@@ -5,7 +5,5 @@ public class UIPanel : UIRect
 {
     float mAlpha = 1f;
 
-    public int depth;
-
     public override float alpha { get { return mAlpha; } set { mAlpha = Mathf.Clamp01(value); } }
 }

@@ -3,5 +3,4 @@ using UnityEngine;
 
 public class UIToggle : MonoBehaviour
 {
-    public bool value { get; set; }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
 
     public sealed class AnimationClip : Object
     {
@@ -25,12 +25,6 @@ namespace UnityEngine
 
         public float length { get { return clip.length; } }
 
-        public float normalizedTime
-        {
-            get { return length > 0f ? time / length : 0f; }
-            set { time = value * length; }
-        }
-
         /// <summary>Stops at the clip's end unless it loops, ping-pongs or clamps forever.</summary>
         internal bool StopsAtEnd
         {
@@ -47,9 +41,6 @@ namespace UnityEngine
         List<AnimationState> states = new List<AnimationState>();
         WrapMode wrap;
         int ownerId;
-
-        /// <summary>The default clip that Play() plays.</summary>
-        public AnimationClip clip;
 
         /// <summary>The wrap mode of every state (set on those there are and on those made later).</summary>
         public WrapMode wrapMode
@@ -106,12 +97,6 @@ namespace UnityEngine
             States.Add(new AnimationState { name = newName, clip = clip, wrapMode = wrap });
         }
 
-        public AnimationClip GetClip(string name)
-        {
-            AnimationState s = Find(name);
-            return s == null ? null : s.clip;
-        }
-
         public bool isPlaying
         {
             get
@@ -127,11 +112,6 @@ namespace UnityEngine
             return s != null && s.enabled;
         }
 
-        public bool Play()
-        {
-            return clip != null && Play(clip.name);
-        }
-
         /// <summary>Plays the state and stops the others; a state that already plays goes on without rewinding.</summary>
         public bool Play(string animation)
         {
@@ -143,12 +123,6 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>No blending here: the state takes over at once, as Play does.</summary>
-        public void CrossFade(string animation, float fadeLength = 0.3f)
-        {
-            Play(animation);
-        }
-
         public void Stop()
         {
             foreach (AnimationState s in States) Rewind(s);
@@ -158,17 +132,6 @@ namespace UnityEngine
         {
             AnimationState s = Find(name);
             if (s != null) Rewind(s);
-        }
-
-        public void Rewind()
-        {
-            foreach (AnimationState s in States) s.time = 0f;
-        }
-
-        public void Rewind(string name)
-        {
-            AnimationState s = Find(name);
-            if (s != null) s.time = 0f;
         }
 
         static void Rewind(AnimationState s)

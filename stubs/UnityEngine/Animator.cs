@@ -11,9 +11,6 @@ namespace UnityEngine
         public float speed = 1f;
         public bool applyRootMotion;
 
-        /// <summary>The state last asked for by Play, for the host and tests to read.</summary>
-        public string playedState { get; private set; }
-
         /// <summary>The parameters; a copy made by Instantiate starts with none set, as Unity's defaults.</summary>
         Dictionary<string, float> Values
         {
@@ -34,13 +31,8 @@ namespace UnityEngine
         public bool GetBool(string name) { return Get(name) != 0f; }
         public void SetInteger(string name, int value) { Values[name] = value; }
         public int GetInteger(string name) { return (int)Get(name); }
-        public void SetFloat(string name, float value) { Values[name] = value; }
-        public float GetFloat(string name) { return Get(name); }
 
         /// <summary>A trigger stays set (GetBool answers true) until it is reset.</summary>
         public void SetTrigger(string name) { Values[name] = 1f; }
-        public void ResetTrigger(string name) { Values[name] = 0f; }
-
-        public void Play(string stateName) { playedState = stateName; }
     }
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
         public static int loadedLevel { get; internal set; }
         public static string loadedLevelName { get; internal set; } = "";
         public static bool isLoadingLevel { get { return Engine.Loading; } }
-        public static int levelCount { get { return Engine.SceneCount; } }
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 
         /// <summary>What OpenURL was asked to open, and whether Quit was asked, for the host and tests to read.</summary>

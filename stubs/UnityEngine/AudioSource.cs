@@ -3,13 +3,13 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
+    public enum AudioRolloffMode { Logarithmic = 0, Linear = 1 }
 
     public sealed class AudioSource : Behaviour
     {
         float volumeValue = 1f;
         float position;
-        bool playing, paused;
+        bool playing;
         int lastLiveFrame = int.MinValue, ownerId;
         List<float> oneShotsLeft = new List<float>();
         List<AudioClip> oneShots = new List<AudioClip>();
@@ -21,24 +21,17 @@ namespace UnityEngine
         public bool playOnAwake = true;
         public float spatialBlend;
         public AudioRolloffMode rolloffMode = AudioRolloffMode.Logarithmic;
-        public float minDistance = 1f, maxDistance = 500f;
+        public float maxDistance = 500f;
 
         /// <summary>Every clip given to PlayOneShot and played, in order, for the host and tests to read.</summary>
         public List<AudioClip> playedOneShots { get { Sync(); return oneShots; } }
 
         public float volume { get { return volumeValue; } set { volumeValue = Mathf.Clamp01(value); } }
 
-        /// <summary>The playback position in seconds within the clip.</summary>
-        public float time
-        {
-            get { Sync(); return position; }
-            set { position = clip == null ? 0f : Mathf.Clamp(value, 0f, clip.length); }
-        }
-
-        /// <summary>True while the clip or a one-shot plays (not while paused, nor on an inactive or disabled source).</summary>
+        /// <summary>True while the clip or a one-shot plays (not on an inactive or disabled source).</summary>
         public bool isPlaying
         {
-            get { Sync(); return isActiveAndEnabled && ((playing && !paused) || oneShotsLeft.Count > 0); }
+            get { Sync(); return isActiveAndEnabled && (playing || oneShotsLeft.Count > 0); }
         }
 
         public void Play()
@@ -47,28 +40,15 @@ namespace UnityEngine
             if (!Playable()) return;
             if (clip == null) return;
             playing = true;
-            paused = false;
             position = 0f;
         }
 
         public void Stop()
         {
             Sync();
-            playing = paused = false;
+            playing = false;
             position = 0f;
             oneShotsLeft.Clear();
-        }
-
-        public void Pause()
-        {
-            Sync();
-            if (playing) paused = true;
-        }
-
-        public void UnPause()
-        {
-            Sync();
-            paused = false;
         }
 
         public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1f); }
@@ -101,7 +81,7 @@ namespace UnityEngine
                 ownerId = GetInstanceID();
                 oneShots = new List<AudioClip>();
                 oneShotsLeft = new List<float>();
-                playing = paused = false;
+                playing = false;
                 position = 0f;
                 lastLiveFrame = int.MinValue;
             }
@@ -109,7 +89,7 @@ namespace UnityEngine
             int frame = Time.frameCount;
             int expected = !inPass && passFrame == frame ? frame : frame - 1;
             if (lastLiveFrame >= expected) return;
-            playing = paused = false;
+            playing = false;
             position = 0f;
             oneShotsLeft.Clear();
             lastLiveFrame = expected;
@@ -126,7 +106,7 @@ namespace UnityEngine
                 oneShotsLeft[i] -= deltaTime * Mathf.Abs(pitch);
                 if (oneShotsLeft[i] <= 0f) oneShotsLeft.RemoveAt(i);
             }
-            if (!playing || paused) return;
+            if (!playing) return;
             position += deltaTime * Mathf.Abs(pitch);
             if (clip != null && position < clip.length) return;
             if (loop && clip != null) position = clip.length > 0f ? position % clip.length : 0f;

@@ -8,19 +8,7 @@ namespace UnityEngine
         public float fieldOfView = 60f;
         public bool orthographic;
         public float orthographicSize = 5f;
-        public float depth;
         public float nearClipPlane = 0.3f;
-        public float farClipPlane = 1000f;
-
-        /// <summary>The first enabled camera of an active object tagged "MainCamera".</summary>
-        public static Camera main
-        {
-            get
-            {
-                foreach (Camera c in FindObjectsOfType<Camera>()) if (c.enabled && c.CompareTag("MainCamera")) return c;
-                return null;
-            }
-        }
 
         /// <summary>Width over height: the screen's, unless a script set it.</summary>
         public float aspect
@@ -28,8 +16,6 @@ namespace UnityEngine
             get { return aspectSet ?? (Screen.height > 0 ? (float)Screen.width / Screen.height : 1f); }
             set { aspectSet = value; }
         }
-
-        public void ResetAspect() { aspectSet = null; }
 
         /// <summary>
         /// The ray from the camera through a screen point (pixels, y up from the bottom): it starts on the

@@ -7,8 +7,5 @@ namespace UnityEngine
         public Collision(Collider other) { collider = other; }
 
         public Collider collider { get; }
-        public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
-        public Rigidbody rigidbody { get { return collider != null ? collider.GetComponent<Rigidbody>() : null; } }
     }
 }

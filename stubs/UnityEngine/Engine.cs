@@ -45,8 +45,6 @@ namespace UnityEngine
             scenes[index] = new KeyValuePair<string, Action<string>>(name, builder);
         }
 
-        public static int SceneCount { get { return scenes.Count; } }
-
         internal static int SceneIndex(string name)
         {
             foreach (var s in scenes) if (s.Value.Key == name) return s.Key;

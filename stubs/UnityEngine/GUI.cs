@@ -37,14 +37,8 @@ namespace UnityEngine
 
         /// <summary>True when the left mouse button went down this frame with the pointer inside the rect.</summary>
         public static bool Button(Rect position, string text) { return Pressed(position, Input.GetMouseButtonDown(0)); }
-        public static bool Button(Rect position, Texture image) { return Pressed(position, Input.GetMouseButtonDown(0)); }
-        public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(position, Input.GetMouseButtonDown(0)); }
-        public static bool Button(Rect position, Texture image, GUIStyle style) { return Pressed(position, Input.GetMouseButtonDown(0)); }
 
         /// <summary>True in every frame the left mouse button is held with the pointer inside the rect.</summary>
-        public static bool RepeatButton(Rect position, string text) { return Pressed(position, Input.GetMouseButton(0)); }
-        public static bool RepeatButton(Rect position, Texture image) { return Pressed(position, Input.GetMouseButton(0)); }
-        public static bool RepeatButton(Rect position, string text, GUIStyle style) { return Pressed(position, Input.GetMouseButton(0)); }
         public static bool RepeatButton(Rect position, Texture image, GUIStyle style) { return Pressed(position, Input.GetMouseButton(0)); }
 
         /// <summary>Nothing is drawn here.</summary>

@@ -3,7 +3,5 @@ namespace UnityEngine
 {
     public sealed class GUIText : Behaviour
     {
-        public string text = "";
-        public Color color = Color.white;
     }
 }

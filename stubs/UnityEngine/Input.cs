@@ -5,7 +5,6 @@ namespace UnityEngine
 {
     public class Gyroscope
     {
-        public bool enabled;
         public Quaternion attitude = Quaternion.identity;
     }
 
@@ -24,7 +23,6 @@ namespace UnityEngine
         public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
         public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
-        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
 
         /// <summary>The host presses a key (or mouse button): GetKeyDown answers true in the next frame.</summary>
         public static void PressKey(KeyCode key)

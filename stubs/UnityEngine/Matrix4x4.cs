@@ -1,10 +1,9 @@
 // Stand-in for Unity's engine: Matrix4x4, a 4x4 transform matrix (m<row><column>, column vectors, as in Unity).
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
-    public struct Matrix4x4 : IEquatable<Matrix4x4>
+    public struct Matrix4x4
     {
         public float m00, m10, m20, m30;
         public float m01, m11, m21, m31;
@@ -182,39 +181,6 @@ namespace UnityEngine
                 m00 * vector.x + m01 * vector.y + m02 * vector.z,
                 m10 * vector.x + m11 * vector.y + m12 * vector.z,
                 m20 * vector.x + m21 * vector.y + m22 * vector.z);
-        }
-
-        public static bool operator ==(Matrix4x4 lhs, Matrix4x4 rhs) { return lhs.Equals(rhs); }
-        public static bool operator !=(Matrix4x4 lhs, Matrix4x4 rhs) { return !lhs.Equals(rhs); }
-
-        public bool Equals(Matrix4x4 other)
-        {
-            for (int i = 0; i < 16; i++)
-                if (!this[i].Equals(other[i]))
-                    return false;
-            return true;
-        }
-
-        public override bool Equals(object other) { return other is Matrix4x4 && Equals((Matrix4x4)other); }
-
-        public override int GetHashCode()
-        {
-            int h = 0;
-            for (int i = 0; i < 16; i++)
-                h = h * 31 + this[i].GetHashCode();
-            return h;
-        }
-
-        // Four rows, the values tab-separated, as Unity prints it.
-        public override string ToString()
-        {
-            string s = "";
-            for (int r = 0; r < 4; r++)
-                s += this[r, 0].ToString("F5", CultureInfo.InvariantCulture) + "\t"
-                    + this[r, 1].ToString("F5", CultureInfo.InvariantCulture) + "\t"
-                    + this[r, 2].ToString("F5", CultureInfo.InvariantCulture) + "\t"
-                    + this[r, 3].ToString("F5", CultureInfo.InvariantCulture) + "\n";
-            return s;
         }
     }
 }

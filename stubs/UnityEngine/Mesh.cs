@@ -59,15 +59,5 @@ namespace UnityEngine
             }
             return (int[])mSubMeshes[submesh].Clone();
         }
-
-        public void SetTriangles(int[] triangles, int submesh)
-        {
-            if (submesh < 0 || submesh >= mSubMeshes.Count)
-            {
-                Debug.LogError("Failed setting triangles. Submesh index is out of bounds.");
-                return;
-            }
-            mSubMeshes[submesh] = triangles == null ? new int[0] : (int[])triangles.Clone();
-        }
     }
 }

@@ -17,8 +17,6 @@ namespace UnityEngine
 
     public sealed class WaitForEndOfFrame : YieldInstruction { }
 
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-
     public abstract class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
@@ -73,7 +71,7 @@ namespace UnityEngine
         internal bool awakened;
         internal bool started;
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-        internal readonly List<KeyValuePair<string, double[]>> invokes = new List<KeyValuePair<string, double[]>>();
+        internal readonly List<KeyValuePair<string, double>> invokes = new List<KeyValuePair<string, double>>();
 
         public static void print(object message) { Debug.Log(message); }
 
@@ -153,8 +151,6 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(string methodName) { Stop(c => c.methodName == methodName); }
-        public void StopCoroutine(IEnumerator routine) { Stop(c => c.routine == routine); }
-        public void StopCoroutine(Coroutine routine) { Stop(c => c == routine); }
         public void StopAllCoroutines() { Stop(c => true); }
 
         void Stop(Func<Coroutine, bool> which)
@@ -173,23 +169,13 @@ namespace UnityEngine
             }
         }
 
-        public void Invoke(string methodName, float time) { invokes.Add(new KeyValuePair<string, double[]>(methodName, new[] { Time.timeAsDouble + time, -1 })); }
-
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            invokes.Add(new KeyValuePair<string, double[]>(methodName, new[] { Time.timeAsDouble + time, repeatRate }));
-        }
-
-        public void CancelInvoke() { invokes.Clear(); }
-        public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.Key == methodName); }
-        public bool IsInvoking(string methodName) { return invokes.Any(i => i.Key == methodName); }
-        public bool IsInvoking() { return invokes.Count > 0; }
+        public void Invoke(string methodName, float time) { invokes.Add(new KeyValuePair<string, double>(methodName, Time.timeAsDouble + time)); }
 
         internal void RunInvokes()
         {
-            foreach (var due in invokes.Where(i => Time.timeAsDouble >= i.Value[0] - 1e-6).ToList())
+            foreach (var due in invokes.Where(i => Time.timeAsDouble >= i.Value - 1e-6).ToList())
             {
-                if (due.Value[1] < 0) invokes.Remove(due); else due.Value[0] += Math.Max(due.Value[1], 1e-3);
+                invokes.Remove(due);
                 Call(due.Key);
                 if (destroyed) return;
             }

@@ -12,19 +12,11 @@ namespace UnityEngine
         public float time;
         public bool enableEmission = true;
 
-        public bool isPlaying { get { return playing; } }
-
         public void Play()
         {
             awoken = true;
             if (!playing) time = 0f;
             playing = true;
-        }
-
-        public void Stop()
-        {
-            awoken = true;
-            playing = false;
         }
 
         /// <summary>Starts on the first frame of a live object if playOnAwake; stops after duration unless it loops.</summary>

@@ -6,7 +6,6 @@ namespace UnityEngine
     public static class Random
     {
         static uint s0, s1, s2, s3;
-        static int currentSeed;
 
         static Random()
         {
@@ -16,18 +15,10 @@ namespace UnityEngine
 
         public static void InitState(int seed)
         {
-            currentSeed = seed;
             s0 = (uint)seed;
             s1 = s0 * 1812433253u + 1u;
             s2 = s1 * 1812433253u + 1u;
             s3 = s2 * 1812433253u + 1u;
-        }
-
-        // The seed last set (setting it restarts the sequence, like InitState).
-        public static int seed
-        {
-            get { return currentSeed; }
-            set { InitState(value); }
         }
 
         static uint Next()

@@ -1,7 +1,6 @@
 // Stand-in for Unity's engine: WWW, which reads file:// URLs at once; there is no network, so other URLs fail.
 using System;
 using System.IO;
-using System.Text;
 
 namespace UnityEngine
 {
@@ -26,8 +25,6 @@ namespace UnityEngine
         public string url { get; }
         public string error { get; }
         public byte[] bytes { get; } = new byte[0];
-        public string text { get { return Encoding.UTF8.GetString(bytes); } }
-        public bool isDone { get { return true; } }
         public override bool keepWaiting { get { return false; } }
 
         public void Dispose() { }
