@@ -50,7 +50,7 @@ public static class Game
     }
 
     /// <summary>
-    /// Calls a method of a script by name, as a button's onClick list does, with an optional
+    /// Calls an instance method of a script by name, as a button's onClick list does, with an optional
     /// argument written as text (converted to the parameter's type). A coroutine it returns is
     /// started on the script. Returns an error text, or null when the call was made; an exception
     /// thrown inside is printed as Unity's console would and counts as made.
@@ -59,7 +59,7 @@ public static class Game
     {
         MethodInfo m = null;
         for (Type t = target.GetType(); t != null && m == null && t != typeof(MonoBehaviour); t = t.BaseType)
-            m = t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+            m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                 .Where(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1))
                 .OrderBy(x => x.IsPublic ? 0 : 1).FirstOrDefault();
         if (m == null)
@@ -74,7 +74,7 @@ public static class Game
         }
         try
         {
-            object result = m.Invoke(m.IsStatic ? null : target, args);
+            object result = m.Invoke(target, args);
             if (result is IEnumerator routine && target is MonoBehaviour mb) mb.StartCoroutine(routine);
         }
         catch (TargetInvocationException e)

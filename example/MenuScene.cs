@@ -27,7 +27,11 @@ public static class MenuScene
         Add<DownloadObb>("DownloadObb").LoadingText = Add<UILabel>("UI Root/LoadingText");
 
         // The store's products, as the game's code names them; billing reads them from ProductInfo.
-        Add<ProductInfo>("DeathPit_GamePlay").ProductIds = new[] { "diamonds_1000", "remove_ads", "unlock_ujjo", "unlock_effern", "unlock_ujjo_effern" };
+        // The store console's price for each is what the store answers (the game's own fallback labels are "Rs.").
+        string[] ids = { "diamonds_1000", "remove_ads", "unlock_ujjo", "unlock_effern", "unlock_ujjo_effern" };
+        string[] prices = { "$1.99", "$0.99", "$1.49", "$1.49", "$2.49" };
+        Add<ProductInfo>("DeathPit_GamePlay").ProductIds = ids;
+        for (int i = 0; i < ids.Length; i++) AndroidInAppPurchaseManager.StorePrices[ids[i]] = prices[i];
         Add<DeathPit_GamePlay>("DeathPit_GamePlay");
         Add<AchievementManager>("AchievementManager");
         Add<DeathPit_OneSignal>("DeathPit_OneSignal");

@@ -304,6 +304,7 @@ public class ScriptRunner
         string type = a[1].Substring(0, dot), method = a[1].Substring(dot + 1);
         Component c = go.GetComponent(type);
         if (c == null) throw new CommandError(Game.PathOf(go) + " has no component " + type);
+        if (c.GetType().Assembly != typeof(New_worldSelection).Assembly) throw new CommandError(type + " is not one of the game's scripts");
         string error = Game.Invoke(c, method, a.Length > 2 ? string.Join(" ", a.Skip(2)) : null);
         if (error != null) throw new CommandError(error);
     }
@@ -316,7 +317,7 @@ public class ScriptRunner
         Component c = go.GetComponent(member.Substring(0, dot));
         if (c == null) throw new CommandError(Game.PathOf(go) + " has no component " + member.Substring(0, dot));
         string name = member.Substring(dot + 1);
-        const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+        const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance;
         FieldInfo f = c.GetType().GetField(name, flags);
         PropertyInfo p = f == null ? c.GetType().GetProperty(name, flags) : null;
         if (f == null && (p == null || !p.CanWrite || p.GetSetMethod() == null))
@@ -324,8 +325,8 @@ public class ScriptRunner
         object value;
         string error = Game.Convert(text, f != null ? f.FieldType : p.PropertyType, out value);
         if (error != null) throw new CommandError(error);
-        if (f != null) f.SetValue(f.IsStatic ? null : c, value);
-        else p.SetValue(p.GetSetMethod().IsStatic ? null : c, value);
+        if (f != null) f.SetValue(c, value);
+        else p.SetValue(c, value);
     }
 
     // ------------------------------------------------------------------ contacts
@@ -355,7 +356,7 @@ public class ScriptRunner
 
     static void Tell(bool trigger, string suffix, GameObject to, GameObject other)
     {
-        if (to == null || other == null || !to.activeInHierarchy) return;
+        if (to == null || other == null || !to.activeInHierarchy || !other.activeInHierarchy) return;
         Collider otherCollider = other.GetComponent<Collider>(), own = to.GetComponent<Collider>();
         if (otherCollider == null || own == null || !otherCollider.enabled || !own.enabled) return; // physics skips a disabled collider
         if (trigger) to.SendMessage("OnTrigger" + suffix, otherCollider, SendMessageOptions.DontRequireReceiver);

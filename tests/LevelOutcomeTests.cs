@@ -39,14 +39,19 @@ public class LevelOutcomeTests : Fresh
     void Fall(string stone = "Stone_0") { Run("contact end trigger HandCube " + stone, "frames 40"); }
 
     /// <summary>
-    /// Game over in Level_1 after checkpoint 2 was saved in this run (the saved checkpoint, and the
-    /// flag that a save leaves set): the respawn is on Stone_3.
+    /// Game over in Level_1 after its first checkpoint was saved in this run, for 20 of the
+    /// diamonds held beside these: the respawn is on Stone_3.
     /// </summary>
-    void GameOverAfterCheckpoint(params string[] prefs)
+    void GameOverAfterCheckpoint(int diamonds = 0)
     {
-        Level(1, prefs.Concat(new[] { "pref life int 1", "pref checkpoint int 2" }).ToArray());
-        Run("set GUI_Script gameplayGUIBtns.checkpoint_clicked true");
-        Fall("Stone_3");
+        Level(1, "pref life int 1", "pref Total_Diamond int " + (diamonds + 20));
+        SaveCheckpoint();
+        Fall();
+    }
+
+    void SaveCheckpoint()
+    {
+        Run("contact begin trigger HandCube CheckFlag_1", "frames 1", "tap SvePop", "frames 2", "contact end trigger HandCube CheckFlag_1");
     }
 
     static int Pref(string key) { return PlayerPrefs.GetInt(key); }
@@ -278,7 +283,10 @@ public class LevelOutcomeTests : Fresh
         Level(1, "pref life int 1");
         Fall();
         Assert.True(coillisiontest.isgameover);
+        var console = new System.IO.StringWriter();
+        System.Console.SetOut(console);
         Run("tap Yes_Btn", "frames 40");
+        Assert.DoesNotContain("Exception", console.ToString());   // the level starts before its first physics step
         Assert.Equal("Level_1", Application.loadedLevelName);
         Assert.Equal(new[] { 2, 1 }, new[] { Pref("life"), Pref("checkpoint") });
         Assert.Contains(AndroidGoogleAnalytics.Events, e => e[0] == "Replayability" && e[2] == "Replayed level No:1");
@@ -288,7 +296,7 @@ public class LevelOutcomeTests : Fresh
     public void AfterACheckpointALifeForFiftyDiamondsRespawnsThere()
     {
         Chartboost.Fill = false;   // no video to offer: the diamonds are
-        GameOverAfterCheckpoint("pref Total_Diamond int 120");
+        GameOverAfterCheckpoint(120);
         Assert.True(Obj("Retry_GameOver").activeSelf && Obj("Level_Btn").activeSelf && Obj("100dimonds").activeSelf);
         Assert.False(Obj("Video_btn").activeSelf || Obj("Yes_Btn").activeSelf);
 
@@ -302,7 +310,7 @@ public class LevelOutcomeTests : Fresh
     public void TooFewDiamondsForALifeOpenTheEarnDiamondsPanel()
     {
         Chartboost.Fill = false;
-        GameOverAfterCheckpoint("pref Total_Diamond int 30");
+        GameOverAfterCheckpoint(30);
         Run("tap 100dimonds", "frames 60");
         Assert.Equal(0f, Y("NotEnouf_Dimnds"), 1);
         Assert.Equal(0f, Time.timeScale);
@@ -326,9 +334,9 @@ public class LevelOutcomeTests : Fresh
     [Fact]
     public void LevelSelectAfterGameOverOpensTheLevelsOfTheLevelsWorld()
     {
-        Level(16, "pref life int 1", "pref checkpoint int 2");
-        Run("set GUI_Script gameplayGUIBtns.checkpoint_clicked true");
-        Fall("Stone_3");
+        Level(16, "pref life int 1", "pref Total_Diamond int 20");
+        SaveCheckpoint();
+        Fall();
         Run("tap Level_Btn", "wait scene ComicStoryNew", "frames 2");
         Assert.True(Entered("LevelBG_Texture/Level_16") && Entered("LevelBG_Texture/Level_30"));
         Assert.False(Entered("LevelBG_Texture/Level_1"));

@@ -296,6 +296,8 @@ public class LevelTests : Fresh
         Assert.Equal("26", Text("Tot_Diamond"));
         Assert.False(Game.Find("Diamond_1").activeSelf);
         Assert.NotNull(Find("Diamond_Vfx(Clone)"));
+        Do("contact begin trigger HandCube Diamond_1", "frames 1");   // taken and off: no contact
+        Assert.Equal("1", Text("BG_diamond/Label"));
         float yaw = Find("Diamond_2").transform.eulerAngles.y;
         Do("frames 30");
         Assert.Equal(45f, Mathf.DeltaAngle(yaw, Find("Diamond_2").transform.eulerAngles.y), 2);   // a turn of 45 degrees a second

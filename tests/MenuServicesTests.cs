@@ -31,18 +31,32 @@ public class MenuServicesTests : Fresh
     [Fact]
     public void StoreShowsTheStorePricesAndTheStoreRefusesAnUnpaidPurchase()
     {
-        AndroidInAppPurchaseManager.StorePrices["diamonds_1000"] = "$1.99";
         ToMenu("pref Total_Diamond int 30");
         Run("tap Store", "frames 10", "tap BuyDiamonds", "tap \"Unlock 2&3\"", "frames 2");
 
         Assert.Equal("$1.99", Text("buydimond_Lbl"));
-        Assert.Equal("Rs.180", Text("Unlockall_Lbl"));   // no price retrieved: the fixed label
+        Assert.Equal("$2.49", Text("Unlockall_Lbl"));
         Assert.Equal(new[] { "diamonds_1000", "unlock_ujjo_effern" }, AndroidInAppPurchaseManager.PurchaseRequests);
         Assert.Equal(30, Pref("Total_Diamond"));
         Assert.Equal(0, Pref("payToUnlockW2"));
         Assert.Empty(AndroidInAppPurchaseManager.Consumed);
         Assert.False(DeathPit_GamePlay.Buydiamonds || DeathPit_GamePlay.All_Unlock);
         Assert.True(Game.Find("Unlock 2&3").GetComponent<UIButton>().isEnabled);
+    }
+
+    [Fact]
+    public void AnInputScriptCanNeitherMarkAProductPaidNorDeliverIt()
+    {
+        ToMenu("pref Total_Diamond int 30");
+        string printed = Run("call AndroidInAppPurchaseManager AndroidInAppPurchaseManager.MarkPaid diamonds_1000",
+            "call MenuManager New_worldSelection.Unlock_Effern", "set MenuManager New_worldSelection.switchworld true",
+            "tap Store", "frames 10", "tap BuyDiamonds", "frames 2");
+
+        Assert.Equal(3, printed.Split('\n').Count(l => l.StartsWith("error: line ")));
+        Assert.Equal(new[] { "diamonds_1000" }, AndroidInAppPurchaseManager.PurchaseRequests);
+        Assert.Equal(30, Pref("Total_Diamond"));
+        Assert.Equal(0, Pref("payToUnlockW3"));
+        Assert.False(New_worldSelection.switchworld);
     }
 
     [Fact]

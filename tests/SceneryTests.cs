@@ -158,7 +158,7 @@ public class SceneryTests : Fresh
         Run("tap BG_pause", "frames 1", "tilt 0.3 0 0", "frames 30");
         Assert.Equal(0f, focus.localPosition.x, 3);
 
-        Run("load 0", "frames 1", "tilt 0 -0.9 0", "load Level_1", "frames 2", "tilt 0 -0.9 0.2", "frames 30");
+        Run("tilt 0 -0.9 0", "tap BG_Restart", "wait scene Level_1", "frames 1", "tilt 0 -0.9 0.2", "frames 30");
         focus = Game.Find("CameraFocus").transform;
         Assert.Equal(10f, Game.Find("Focus_Top").transform.localPosition.y, 3);   // 0.2 x 50, under the 5.2 above rest
         Assert.InRange(focus.localPosition.y, 9.5f, 10f);

@@ -95,9 +95,9 @@ namespace UnityEngine
         {
             Time.Advance(dt);
             List<MonoBehaviour> live = Behaviours();
-            foreach (MonoBehaviour m in live) if (Live(m)) m.Call("FixedUpdate");
             foreach (MonoBehaviour m in live)
                 if (!m.started && Live(m)) { m.started = true; m.Call("Start"); }
+            if (Time.timeScale > 0f) foreach (MonoBehaviour m in live) if (m.started && Live(m)) m.Call("FixedUpdate");
             foreach (MonoBehaviour m in live) if (m.started && Live(m)) m.Call("Update");
             foreach (MonoBehaviour m in AllScripts()) if (!m.destroyed) m.RunInvokes();
             foreach (MonoBehaviour m in AllScripts()) m.RunCoroutines(false);
