@@ -402,13 +402,18 @@ public class PlayerController : MonoBehaviour {
 				else{dntfall=false;DownJump=false;DownMove=false;}
 				transform.position=new Vector3(transform.position.x,Up_Transform,transform.position.z);
 			}
+
+			//---------- 		Knife Throw End 		------------//
+			// A throw ends with its clip: that side may move and throw again.
+			if(RightKnife&&!player.GetComponent<Animation>().IsPlaying("Right_KnifeFull")&&!player.GetComponent<Animation>().IsPlaying("RopKnife_Right")){RightKnife=false;RightKnifePlayTrig=false;}
+			if(LeftKnife&&!player.GetComponent<Animation>().IsPlaying("Left_KnifeFull")&&!player.GetComponent<Animation>().IsPlaying("RopKnife_Left")){LeftKnife=false;LeftKnifePlayTrig=false;LeftknifeActive=false;}
 		}
 		
 	}
 	
 	
 	void LeftSideUp(){
-        if ((LeftUpJump == false && RocketMove == false))
+        if (RightUpJump == false && LeftUpJump == false && LeftSideJump == false && RightSideJump == false && UpJump == false && RocketMove == false)
         {
             LeftUpJump = true;
             player.gameObject.GetComponent<Animation>().Play("LeftUp_Jump");

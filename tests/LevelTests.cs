@@ -116,7 +116,7 @@ public class LevelTests : Fresh
     public void ASwipeWhileAJumpRunsIsRefused()
     {
         Level(2);
-        Do("swipe up", "frames 2", "swipe right", "swipe upperright", "frames 10", "swipe up", "frames 20");
+        Do("swipe up", "frames 2", "swipe right", "swipe upperright", "frames 1", "swipe upperleft", "frames 9", "swipe up", "frames 20");
         Assert.Equal(13f, Player.y);
         Assert.Equal(0f, Yaw);
 
@@ -186,6 +186,17 @@ public class LevelTests : Fresh
         TapOn("Spider_R");
         Assert.True(Body.IsPlaying("RopKnife_Right"));
         Assert.Equal(1, PlayerController.rightcount);
+
+        // On the stones, at the chameleon: once the throw's clip is over the player climbs on and may throw again.
+        Level(2, "checkpoint int 3");
+        Do("contact begin trigger HandCube Knife", "contact begin trigger HandCube Attack_Zone_R");
+        TapOn("Camelion_R");
+        Assert.True(Body.IsPlaying("Right_KnifeFull"));
+        Do("frames 40");
+        TapOn("Camelion_R");
+        Assert.Equal(2, PlayerController.rightcount);
+        Do("frames 40", "swipe up", "frames 20");
+        Assert.Equal(9 * LevelScene.Step, Player.y);
     }
 
     [Fact]
@@ -203,7 +214,7 @@ public class LevelTests : Fresh
 
         Do("contact begin trigger HandCube Attack_Zone_L");
         TapOn("Spider_L");
-        Do("frames 40");
+        Do("frames 10");
         TapOn("Spider_L");
         Assert.Equal(1, PlayerController.leftcount);  // the first throw is still the one
         Assert.True(PlayerController.LeftknifeActive);
