@@ -35,8 +35,8 @@ public class LevelOutcomeTests : Fresh
         Run("contact begin trigger HandCube LevelEnd");
     }
 
-    /// <summary>The hand leaves the stone it stands on, and the player falls until the life is lost.</summary>
-    void Fall(string stone = "Stone_0") { Run("contact end trigger HandCube " + stone, "frames 40"); }
+    /// <summary>The hand leaves the start stone, and the player falls until the life is lost.</summary>
+    void Fall() { Run("contact end trigger HandCube Stone_0", "frames 40"); }
 
     /// <summary>
     /// Game over in Level_1 after its first checkpoint was saved in this run, for 20 of the
