@@ -19,7 +19,9 @@ public class AchievementManager : MonoBehaviour {
 	
 	void Awake()
 	{
-		// The last instance to wake replaces Instance, and the earlier one is not destroyed.
+		// A second manager, made when the scene that holds it loads again, removes itself, so one
+		// instance polls and reports.
+		if (Instance != null) { Destroy(gameObject); return; }
 		Instance = this;
 		DontDestroyOnLoad(this.gameObject);
 		// Must match the 22 Achiv_N methods called from AllAchivCall; a smaller count makes

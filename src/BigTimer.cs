@@ -44,8 +44,7 @@ public class BigTimer : MonoBehaviour
             m_mins = (int)m_tot_MilliSeconds / 60;
             m_seconds = (int)m_tot_MilliSeconds % 60;
         }
-        // Values under 10 get a leading zero. Minutes of 10 or more with single-digit seconds add
-        // a space, e.g. 605 s gives "10 :05".
+        // Values under 10 get a leading zero, e.g. 605 s gives "10:05".
         if (m_seconds > 9 && m_mins > 9)
         {
             mGameTime.text = string.Format("{0}:{1}", m_mins, m_seconds);
@@ -53,7 +52,7 @@ public class BigTimer : MonoBehaviour
         }
         else if (m_mins > 9 && m_seconds <= 9)
         {
-            mGameTime.text = string.Format("{0} :0{1}", m_mins, m_seconds);
+            mGameTime.text = string.Format("{0}:0{1}", m_mins, m_seconds);
 		}
         else if (m_mins <= 9 && m_seconds > 9)
         {

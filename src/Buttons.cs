@@ -83,8 +83,8 @@ public class Buttons : MonoBehaviour {
 	private GameObject soundBoy;
 	private bool onDelay;
 	/// <summary>
-	/// Static, so every Buttons instance reads and writes the same menu state. Start sets it to 0,
-	/// so the initializer only holds until the first Start runs.
+	/// Static, so every Buttons instance reads and writes the same menu state. The Back instance's
+	/// Start sets it to 0, so the initializer only holds until that Start runs.
 	/// </summary>
 	public static int change = 1;
 	public int totalBerrys;
@@ -117,9 +117,11 @@ public class Buttons : MonoBehaviour {
 		TitleLabel = GameObject.Find("Title").GetComponent<UISprite>();
 		ReportAchiButt = false;
 		LederBordMainMenu = false;
-		// Every instance resets the shared state to the main menu when it starts, so the menu
-		// always opens at state 0 unless PlayButtFromWorld runs below.
-		change = 0;
+		// The Back instance, which also handles the back key, resets the shared state to the main
+		// menu when it starts, so the menu opens at state 0 unless PlayButtFromWorld runs below.
+		// The other instances leave it, whatever order their Start runs in.
+		if(Back)
+			change = 0;
 		noti_text = GameObject.Find("Notification").GetComponent<UILabel>();
 		noti_text.enabled = false;
 		titleAnim = GameObject.Find("Title").GetComponent<Animator>();
@@ -220,9 +222,9 @@ public class Buttons : MonoBehaviour {
 			stage_three = gameObject.GetComponent<UISprite>();
 		}
 	
-		// Returning from a level opens world select directly. The flag is cleared afterwards so
-		// the next load shows the main menu.
-		if( PlayerPrefs.GetInt("FromLevels") == 1)
+		// Returning from a level, the Back instance opens world select directly. The flag is
+		// cleared afterwards so the next load shows the main menu.
+		if(Back && PlayerPrefs.GetInt("FromLevels") == 1)
 		{
 			PlayButtFromWorld();
 			PlayerPrefs.SetInt("FromLevels",0);
@@ -297,8 +299,13 @@ public class Buttons : MonoBehaviour {
 			}
 			// These checks are separate ifs, not else-ifs, and state 2 sets change to 1 at its
 			// end. The order is chosen so one press steps back only one level: the state-1 block
-			// comes first and has already run before state 2 hands off.
+			// comes first and has already run before state 2 hands off. The gallery uses state 1
+			// too, so that block closes it as the on-screen Back does.
 			if  (change == 1) {
+				GalaryPanel.alpha = 0;
+				GalaryBackTex.enabled = false;
+				PlayButon.enabled = true;
+				TitleLabel.enabled = true;
 				onDelay = true;
 				b1.SetBool("enter",false);
 				b2.SetBool("enter",false);
@@ -331,8 +338,7 @@ public class Buttons : MonoBehaviour {
 			}
 			
 			// Going back from a level list shows the three world buttons again and hides the level
-			// buttons. On the key path only worlds 1 and 2 are hidden here, while the on-screen
-			// Back button also hides world 3.
+			// buttons of all three worlds, as the on-screen Back button does.
 			if (change == 2){
 				
 				b1.SetBool("enter",true);
@@ -369,6 +375,21 @@ public class Buttons : MonoBehaviour {
 				subL213.SetBool("enter",false);
 				subL214.SetBool("enter",false);
 				subL215.SetBool("enter",false);
+				subL31.SetBool("enter",false);
+				subL32.SetBool("enter",false);
+				subL33.SetBool("enter",false);
+				subL34.SetBool("enter",false);
+				subL35.SetBool("enter",false);
+				subL36.SetBool("enter",false);
+				subL37.SetBool("enter",false);
+				subL38.SetBool("enter",false);
+				subL39.SetBool("enter",false);
+				subL310.SetBool("enter",false);
+				subL311.SetBool("enter",false);
+				subL312.SetBool("enter",false);
+				subL313.SetBool("enter",false);
+				subL314.SetBool("enter",false);
+				subL315.SetBool("enter",false);
 				soundBoy.GetComponent<AudioSource>().Play();	
 				change = 1;
 			}
@@ -662,10 +683,10 @@ public class Buttons : MonoBehaviour {
 			if (Stage3) {
 				
 				
-				// Unlike world 2, a successful open here does not hide a notification that is
-				// already showing.
+				// As for world 2, a successful open hides a notification that is already showing.
 				if(PlayerPrefs.GetInt("openworld3") == 1)
 				{
+					noti_text.enabled = false;
 					change = 2;
 					b1.SetBool("enter",false);
 					b2.SetBool("enter",false);

@@ -18,6 +18,7 @@ public bool start;
  public static bool isFadeIn;
  public int loadLevel;
  public bool LoadOnStr;
+ Texture2D texture2d;
 	// Use this for initialization
 	void Start ()
     {
@@ -74,8 +75,8 @@ public bool start;
         }
         
         GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
-        // A new 1x1 texture is made on every OnGUI call.
-        Texture2D texture2d = new Texture2D(1, 1);
+        // One 1x1 texture is made on the first OnGUI call and painted on each.
+        if (texture2d == null) texture2d = new Texture2D(1, 1);
         texture2d.SetPixel(0, 0, fadecolor);
         texture2d.Apply();
 

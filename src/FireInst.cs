@@ -100,11 +100,13 @@ public class FireInst : MonoBehaviour
                     count = 0;
                 }
                 // A pool slot that is still active is skipped for this tick, so at most poolAmount
-                // fireballs are out at once.
+                // fireballs are out at once. A reused one may have been left kinematic by
+                // FireBallDestroy, so it is made to move again before it is set falling.
                 if (!fireball_list[count].activeInHierarchy)
                 {
                     fireball_list[count].transform.position = gameObject.transform.position;
                     fireball_list[count].SetActive(true);
+                    fireball_list[count].gameObject.GetComponent<Rigidbody>().isKinematic = false;
                     fireball_list[count].gameObject.GetComponent<Rigidbody>().velocity = Vector3.down;
                 }
                 // The timer resets even when no fireball spawned, so a full pool waits a whole

@@ -17,9 +17,9 @@ public class GameManager : MonoBehaviour
         UpdateDiamondList = false;
         player = GameObject.Find("pit of death animations");
         diamondss = GameObject.FindGameObjectsWithTag("diamond");
-        // Reset when there is no list yet or "life" equals 2; a level with more diamonds than the
-        // kept list would index past its end.
-        if (collected == null || PlayerPrefs.GetInt("life") == 2)
+        // Reset when there is no list yet, the kept list is another level's (its length differs)
+        // or "life" equals 2.
+        if (collected == null || collected.Length != diamondss.Length || PlayerPrefs.GetInt("life") == 2)
         {
             collected = new int[diamondss.Length];
         }

@@ -767,6 +767,8 @@ public class New_worldSelection : MonoBehaviour {
                 SpringPanel.Begin(Setting_Page, new Vector3(0, 1200, 0), 2);
                 SoundBoy.GetComponent<AudioSource>().volume = sfxVolume;
                 SoundBoy.GetComponent<AudioSource>().Play();
+                PlayerPrefs.SetFloat("sfx", sfxVolume);
+                PlayerPrefs.SetFloat("music", musicVolume);
 
                 BlurTexture.SetActive(false);
                 infoBtn.GetComponent<Collider>().enabled = true;
@@ -1397,8 +1399,8 @@ public class New_worldSelection : MonoBehaviour {
 
         BackChange = 0;
         
-        // Slider values are saved only when settings close through this method. Leaving by the
-        // back key, which takes the BackChange == 8 branch in Update, does not save them.
+        // Slider values are saved when settings close, here or by the back key (the BackChange
+        // == 8 branch in Update).
         PlayerPrefs.SetFloat("sfx", sfxVolume);
         PlayerPrefs.SetFloat("music", musicVolume);
     }

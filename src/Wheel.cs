@@ -61,11 +61,11 @@ public class Wheel : MonoBehaviour
 
         distance = (gameObject.transform.position.y - player.transform.position.y);
 
-        // rotate grows by 5 per frame, but the angle is multiplied by the current deltaTime, so
-        // the angle jumps with frame rate instead of turning smoothly.
-        rotate += speed;
+        // rotate grows by speed a second, so the wheel turns at a steady 225 degrees a second
+        // whatever the frame times.
+        rotate += speed * Time.deltaTime;
         timer += Time.deltaTime;
-        transform.eulerAngles = new Vector3(0, rotate * Time.deltaTime * 45, 0);
+        transform.eulerAngles = new Vector3(0, rotate * 45, 0);
 
         // Vertical offset only; any player below or up to 45 units under the wheel triggers it,
         // and the flags stay set once true.

@@ -219,7 +219,7 @@ public class gameplayGUIBtns : MonoBehaviour
             Help_Pause = GameObject.Find("Help").GetComponent<UIPanel>();
         }
         detlaftr_gmStrt = false;
-        if (CurrLevelNo == 9 && CurrLevelNo == 31)
+        if (CurrLevelNo == 9 || CurrLevelNo == 31)
         {
             ropeA = GameObject.Find("Rope").GetComponent<Animator>();
         }
@@ -305,11 +305,15 @@ public class gameplayGUIBtns : MonoBehaviour
                 MultiBtn_Timer = 0;
             }
         }
+        // The Q and L keys are the editor's test keys (game over, and a wipe of every saved
+        // preference); a player's keyboard doesn't reach them.
+#if UNITY_EDITOR
         if (Input.GetKeyDown(KeyCode.Q))
         {
             PlayerPrefs.SetInt("life", 1);
             SpringPanel.Begin(gameover, new Vector3(0f, 0f, 0f), 8f);
         }
+#endif
         // Once the level is finished the pause button stops taking taps for the rest of the scene.
         if (coillisiontest.Finish)
         {
@@ -331,10 +335,12 @@ public class gameplayGUIBtns : MonoBehaviour
             Ads_timer += Time.deltaTime;
             PlayerPrefs.SetFloat("AdsPlayer_DB", Ads_timer);
         }
+#if UNITY_EDITOR
         if (Input.GetKey(KeyCode.L))
         {
             PlayerPrefs.DeleteAll();
         }
+#endif
 
         if (coillisiontest.isgameover)
         {
@@ -895,14 +901,14 @@ public class gameplayGUIBtns : MonoBehaviour
             }
             AudioFader.isPausedInGame = true;
             CheckFlag.isGamePause = true;
-                // Unlike Pause, change is not incremented here, so the next pause tap still
-                // follows the pause branch.
+                // As in Pause, change goes to 1, so Escape then takes the resume branch.
                 if (change == 0)
                 {
                     SpringPanel.Begin(pauseA, new Vector3(0f, 22f, 0f), 8f);
                     pause_game.spriteName = "playO";
                     pause_game.GetComponent<Collider>().enabled = false;
                     Time.timeScale = 0;
+                    change += 1;
                     Enemy.FallOff = true;
                 }
         }
@@ -1124,8 +1130,8 @@ public class gameplayGUIBtns : MonoBehaviour
 			Switch_Level = true;
 			acclo_enabled.enabled = true;
 			Time.timeScale = 1.0f;
-			// change is set to 1 so the next pause tap takes the resume branch.
-			change = 1;
+			// The game runs again, so change goes back to 0 and the next pause tap pauses.
+			change = 0;
 
 			DeathPit_GamePlay.instance.Diamonds_Buy ();
 			pause_game.GetComponent<Collider> ().enabled = true;

@@ -303,6 +303,8 @@ public class HazardTests : Fresh
         Run("frames 61");
         Assert.True(ball.activeSelf);
         Assert.Equal(spawner.transform.position, ball.transform.position);
+        Assert.False(ball.GetComponent<Rigidbody>().isKinematic); // free to fall again
+        Assert.Equal(Vector3.down, ball.GetComponent<Rigidbody>().velocity);
     }
 
     [Theory]
@@ -434,7 +436,10 @@ public class HazardTests : Fresh
         Assert.Equal("WheelAudio", wheel.mWheelaudio.clip.name);
         float angle = wheel.transform.eulerAngles.y;
         Run("frames 1");
-        Assert.NotEqual(angle, wheel.transform.eulerAngles.y);
+        Assert.Equal(7.5f, Mathf.DeltaAngle(angle, wheel.transform.eulerAngles.y), 2); // 225 degrees a second
+        angle = wheel.transform.eulerAngles.y;
+        Run("dt 0.1", "frames 1");
+        Assert.Equal(22.5f, Mathf.DeltaAngle(angle, wheel.transform.eulerAngles.y), 2); // the same speed in a longer frame
     }
 
     // ------------------------------------------------------------------ lizard, stones

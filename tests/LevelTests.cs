@@ -327,6 +327,18 @@ public class LevelTests : Fresh
         Assert.True(Game.Find("Diamond_2").activeSelf);
         Assert.Equal("1", Text("BG_diamond/Label"));
         Assert.Equal(7, Pref("Total_Diamond"));
+
+        Do("key down L", "frames 1", "key up L", "frames 1");   // a keyboard's L wipes no saved game
+        Assert.Equal(new[] { 7, 2 }, new[] { Pref("Total_Diamond"), Pref("checkpoint") });
+    }
+
+    [Fact]
+    public void ADiamondListKeptFromALevelWithFewerDiamondsIsStartedAfresh()
+    {
+        GameManager.collected = new[] { 1 };   // kept from a level with one diamond, taken
+        Level(2, "life int 1", "checkpoint int 1");
+        Assert.Equal(new[] { 0, 0, 0 }, GameManager.collected);
+        Assert.True(Game.Find("Diamond_1").activeSelf);
     }
 
     [Fact]
@@ -480,6 +492,6 @@ public class LevelTests : Fresh
         Assert.Equal(end, BigTimer.m_tot_MilliSeconds);
 
         Level(2, "life int 1", "checkpoint int 2", "CheckPointTime float 604.9");
-        Assert.Equal("10 :05", Text("HUD/Timer"));
+        Assert.Equal("10:05", Text("HUD/Timer"));
     }
 }

@@ -283,6 +283,26 @@ public class MenuTests : Fresh, IDisposable
         Run("tap Back", "frames 1");
         Assert.Equal(0f, Get<UIPanel>("6Gallery1").alpha);
         Assert.Equal(0, Buttons.change);
+
+        // The back key closes the gallery as Back does.
+        Run("tap Gallery", "frames 1");
+        Escape();
+        Assert.Equal(0f, Get<UIPanel>("6Gallery1").alpha);
+        Assert.False(Get<UISprite>("UI Root/Texture").enabled);
+        Assert.True(Get<UISprite>("Play").enabled && Get<UISprite>("Title").enabled);
+    }
+
+    [Fact]
+    public void OlderMenuControllerBackKeyHidesTheThirdWorldsLevels()
+    {
+        ToMainMenu("pref openworld3 int 1");
+        Run("tap Play", "frames 1", "tap Level3", "frames 1");
+        Assert.Equal(2, Buttons.change);
+        Assert.True(Entered("Level3_1") && Entered("Level3_15"));
+        Escape();
+        Assert.Equal(1, Buttons.change);
+        Assert.False(Entered("Level3_1") || Entered("Level3_15"));
+        Assert.True(Entered("UI Root1/Level1"));
     }
 
     [Fact]
@@ -440,12 +460,12 @@ public class MenuTests : Fresh, IDisposable
     }
 
     [Fact]
-    public void LeavingSettingsByTheBackKeyKeepsTheOldVolumes()
+    public void LeavingSettingsByTheBackKeySavesTheVolumes()
     {
         ToMainMenu("pref sfx float 0.5");
         Run("tap Settings", "frames 5", "set SFX UISlider.value 0.8");
         Escape();
-        Assert.Equal(0.5f, PlayerPrefs.GetFloat("sfx"));
+        Assert.Equal(0.8f, PlayerPrefs.GetFloat("sfx"));
     }
 
     [Fact]
@@ -540,5 +560,9 @@ public class MenuTests : Fresh, IDisposable
         Assert.Equal(0, Pref("FromLevels"));
         Assert.True(Entered("Level1"));
         Assert.True(Entered("Play", "exit"));
+        Assert.Equal(1, Buttons.change); // world select, whichever button started last
+        Escape();
+        Assert.Equal(0, Buttons.change);
+        Assert.False(Entered("Level1"));
     }
 }
