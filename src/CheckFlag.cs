@@ -230,8 +230,7 @@ public class CheckFlag : MonoBehaviour
 	/// </summary>
 	public void DeductDiamonds(int DiamondsToDeduct)
 	{
-		int num = 0;
-		num = PlayerPrefs.GetInt("Total_Diamond");
+		int num = PlayerPrefs.GetInt("Total_Diamond");
 		num -= DiamondsToDeduct;
 		coillisiontest.totalDiamondToSave -= DiamondsToDeduct;
 	}

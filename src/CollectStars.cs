@@ -197,11 +197,11 @@ public class CollectStars : MonoBehaviour
 			" TotalstarsW2 : ",
 			CollectStars.totalstarsW2
 		}));
-		if (CollectStars.totalstars >= 43 - PlayerPrefs.GetInt("starrewardedforads2wrld"))
+		if (CollectStars.totalstars >= CollectStars.minstars - PlayerPrefs.GetInt("starrewardedforads2wrld"))
 		{
 			CollectStars.UnlockW2 = true;
 		}
-		if (CollectStars.totalstarsW2 >= 43 - PlayerPrefs.GetInt("starrewardedforads3wrld"))
+		if (CollectStars.totalstarsW2 >= CollectStars.minstars - PlayerPrefs.GetInt("starrewardedforads3wrld"))
 		{
 			CollectStars.UnlockW3 = true;
 		}
@@ -224,25 +224,22 @@ public class CollectStars : MonoBehaviour
 	public int addStar(int size)
 	{
 		MonoBehaviour.print("AddStarMethod:" + size);
-		int result = 0;
 		if (size < 1)
 		{
-			return result;
+			return 0;
 		}
-		result = this.stars[size] + this.addStar(size - 1);
+		int result = this.stars[size] + this.addStar(size - 1);
 		MonoBehaviour.print("VAlue:" + result);
 		return result;
 	}
 
 	private int addStarW2(int size)
 	{
-		int result = 0;
 		if (size < 1)
 		{
-			return result;
+			return 0;
 		}
 		// Only the top element is added here; the rest comes from addStar, not from this method.
-		result = this.stars[size] + this.addStar(size - 1);
-		return result;
+		return this.stars[size] + this.addStar(size - 1);
 	}
 }

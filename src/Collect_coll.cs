@@ -46,10 +46,9 @@ public class Collect_coll : MonoBehaviour
 		this.DiamondParticleTimer = 0f;
 		// Counters and stop flags are static, so they are reset here for each new scene.
 		Collect_coll.diamond_count = (Collect_coll.berry_count = 0);
-		bool flag = false;
-		Collect_coll.OnRight = flag;
-		Collect_coll.OnLeft = flag;
-		Collect_coll.OnRocket = flag;
+		Collect_coll.OnRight = false;
+		Collect_coll.OnLeft = false;
+		Collect_coll.OnRocket = false;
 		Collect_coll.KnifeEnable = this.enableKinfe;
 	}
 

@@ -67,8 +67,7 @@ public class FacebookShare : MonoBehaviour {
 		}
 	}
 	void AddCoins_FB(){
-		int diamonds = 0;
-		diamonds = PlayerPrefs.GetInt("Total_Diamond");
+		int diamonds = PlayerPrefs.GetInt("Total_Diamond");
 		// Adds a fixed 200, e.g. a stored 350 becomes 550.
 		diamonds += 200;
 		PlayerPrefs.SetInt ("Total_Diamond", diamonds);

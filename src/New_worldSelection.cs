@@ -1497,8 +1497,7 @@ public class New_worldSelection : MonoBehaviour {
 		/// </summary>
 		public static void BuyDimonds()
 		{
-			int Tot_Diamond = 0;
-			Tot_Diamond = PlayerPrefs.GetInt ("Total_Diamond");
+			int Tot_Diamond = PlayerPrefs.GetInt ("Total_Diamond");
 			Tot_Diamond += 1000;
 			PlayerPrefs.SetInt ("Total_Diamond", Tot_Diamond);
 			CloudSaveNew.Instance.DirectSaveToCloud ();

@@ -21,7 +21,7 @@ public class gameplayGUIBtns : MonoBehaviour
     public Animator pause_home;
     public Animator ropeA;
     public static bool Adsonetim = true;
-    int change, loadLevel;
+    int change;
     public UISprite pause_game, hamdanim;
     public GameObject StarCal;
     public GameObject helphand, helphand9;
@@ -259,10 +259,9 @@ public class gameplayGUIBtns : MonoBehaviour
         }
 
         Transform[] children = gameObject.transform.GetComponentsInChildren<Transform>();
-        loadLevel = CurrLevelNo;
-        Star1 = string.Format("{0}{1}", "star1_", loadLevel.ToString());
-        Star2 = string.Format("{0}{1}", "star2_", loadLevel.ToString());
-        Star3 = string.Format("{0}{1}", "star3_", loadLevel.ToString());
+        Star1 = string.Format("{0}{1}", "star1_", CurrLevelNo.ToString());
+        Star2 = string.Format("{0}{1}", "star2_", CurrLevelNo.ToString());
+        Star3 = string.Format("{0}{1}", "star3_", CurrLevelNo.ToString());
         // A child named star1, star2 or star3 is destroyed unless its saved flag is exactly 1, so
         // only earned stars stay visible.
         foreach (Transform ch in children)
