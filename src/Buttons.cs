@@ -28,9 +28,9 @@ public class Buttons : MonoBehaviour {
 	private Animator playAnim;
 	private Animator settingAnim;
 	private Animator leaderAnim;
-	private Animator b1;
-	private Animator b2;
-	private Animator b3;
+	private Animator world1Anim;
+	private Animator world2Anim;
+	private Animator world3Anim;
 	private Animator backAnim;
 	private Animator settingmenu;
 	private Animator gallery;
@@ -129,9 +129,9 @@ public class Buttons : MonoBehaviour {
 		settingAnim = GameObject.Find("Settings").GetComponent<Animator>();
 		leaderAnim = GameObject.Find("LeaderBoard").GetComponent<Animator>();
 		
-		b1 = GameObject.Find("Level1").GetComponent<Animator>();
-		b2 = GameObject.Find("Level2").GetComponent<Animator>();
-		b3 = GameObject.Find("Level3").GetComponent<Animator>();
+		world1Anim = GameObject.Find("Level1").GetComponent<Animator>();
+		world2Anim = GameObject.Find("Level2").GetComponent<Animator>();
+		world3Anim = GameObject.Find("Level3").GetComponent<Animator>();
 		titleAnim = GameObject.Find("Title").GetComponent<Animator>();
 		backAnim = GameObject.Find("Back").GetComponent<Animator>();
 		settingmenu = GameObject.Find("5Settings").GetComponent<Animator>();
@@ -307,9 +307,9 @@ public class Buttons : MonoBehaviour {
 				PlayButon.enabled = true;
 				TitleLabel.enabled = true;
 				onDelay = true;
-				b1.SetBool("enter",false);
-				b2.SetBool("enter",false);
-				b3.SetBool("enter",false);
+				world1Anim.SetBool("enter",false);
+				world2Anim.SetBool("enter",false);
+				world3Anim.SetBool("enter",false);
 				
 				titleAnim.SetBool("exit",false);
 				
@@ -341,9 +341,9 @@ public class Buttons : MonoBehaviour {
 			// buttons of all three worlds, as the on-screen Back button does.
 			if (change == 2){
 				
-				b1.SetBool("enter",true);
-				b2.SetBool("enter",true);
-				b3.SetBool("enter",true);
+				world1Anim.SetBool("enter",true);
+				world2Anim.SetBool("enter",true);
+				world3Anim.SetBool("enter",true);
 
 				subL1.SetBool("enter",false);
 				subL2.SetBool("enter",false);
@@ -464,9 +464,9 @@ public class Buttons : MonoBehaviour {
 			playAnim.SetBool("exit",true);
 			settingAnim.SetBool("exit",true);
 			leaderAnim.SetBool("exit",true);
-			b1.SetBool("enter",true);
-			b2.SetBool("enter",true);
-			b3.SetBool("enter",true);
+			world1Anim.SetBool("enter",true);
+			world2Anim.SetBool("enter",true);
+			world3Anim.SetBool("enter",true);
 			
 			titleAnim.SetBool("exit",true);
 			
@@ -485,9 +485,9 @@ public class Buttons : MonoBehaviour {
 			TitleLabel.enabled = true;
 			if  (change == 1) {
 				onDelay = true;
-				b1.SetBool("enter",false);
-				b2.SetBool("enter",false);
-				b3.SetBool("enter",false);
+				world1Anim.SetBool("enter",false);
+				world2Anim.SetBool("enter",false);
+				world3Anim.SetBool("enter",false);
 				
 				titleAnim.SetBool("exit",false);
 				
@@ -515,9 +515,9 @@ public class Buttons : MonoBehaviour {
 			
 			if (change == 2){
 				
-				b1.SetBool("enter",true);
-				b2.SetBool("enter",true);
-				b3.SetBool("enter",true);
+				world1Anim.SetBool("enter",true);
+				world2Anim.SetBool("enter",true);
+				world3Anim.SetBool("enter",true);
 				subL1.SetBool("enter",false);
 				subL2.SetBool("enter",false);
 				subL3.SetBool("enter",false);
@@ -621,9 +621,9 @@ public class Buttons : MonoBehaviour {
 			if (Stage1) {
 				noti_text.enabled = false;
 				change = 2;
-				b1.SetBool("enter",false);
-				b2.SetBool("enter",false);
-				b3.SetBool("enter",false);
+				world1Anim.SetBool("enter",false);
+				world2Anim.SetBool("enter",false);
+				world3Anim.SetBool("enter",false);
 				
 				subL1.SetBool ("enter", true);
 				subL2.SetBool ("enter", true);
@@ -651,9 +651,9 @@ public class Buttons : MonoBehaviour {
 				{
 					noti_text.enabled = false;
 					change = 2;
-					b1.SetBool("enter",false);
-					b2.SetBool("enter",false);
-					b3.SetBool("enter",false);
+					world1Anim.SetBool("enter",false);
+					world2Anim.SetBool("enter",false);
+					world3Anim.SetBool("enter",false);
 					
 					subL21.SetBool ("enter", true);
 					subL22.SetBool ("enter", true);
@@ -688,9 +688,9 @@ public class Buttons : MonoBehaviour {
 				{
 					noti_text.enabled = false;
 					change = 2;
-					b1.SetBool("enter",false);
-					b2.SetBool("enter",false);
-					b3.SetBool("enter",false);
+					world1Anim.SetBool("enter",false);
+					world2Anim.SetBool("enter",false);
+					world3Anim.SetBool("enter",false);
 					subL31.SetBool ("enter", true);
 					subL32.SetBool ("enter", true);
 					subL33.SetBool ("enter", true);
@@ -749,9 +749,9 @@ void PlayButtFromWorld() {
 		playAnim.SetBool("exit",true);
 		settingAnim.SetBool("exit",true);
 		leaderAnim.SetBool("exit",true);
-		b1.SetBool("enter",true);
-		b2.SetBool("enter",true);
-		b3.SetBool("enter",true);
+		world1Anim.SetBool("enter",true);
+		world2Anim.SetBool("enter",true);
+		world3Anim.SetBool("enter",true);
 		
 		titleAnim.SetBool("exit",true);
 		

@@ -38,7 +38,7 @@ public class New_worldSelection : MonoBehaviour {
 
     private GameObject music_btn;
 
-    private GameObject StoreBtn;
+    private GameObject StorePage;
 
     private GameObject CartPage;
 
@@ -444,7 +444,7 @@ public class New_worldSelection : MonoBehaviour {
 
         sound_Btn = GameObject.Find("BG_Sounds");
 
-        StoreBtn = GameObject.Find("StorePage");
+        StorePage = GameObject.Find("StorePage");
 
         CartPage = GameObject.Find("Store1");
 
@@ -680,7 +680,7 @@ public class New_worldSelection : MonoBehaviour {
             else if (BackChange == 3)
             {
 
-                SpringPanel.Begin(StoreBtn, new Vector3(0, 1200, 0), 3);
+                SpringPanel.Begin(StorePage, new Vector3(0, 1200, 0), 3);
                 SoundBoy.GetComponent<AudioSource>().volume = sfxVolume;
                 SoundBoy.GetComponent<AudioSource>().Play();
                 CartPage.gameObject.SetActive(true);
@@ -705,7 +705,7 @@ public class New_worldSelection : MonoBehaviour {
             }
             else if (BackChange == 4)
             {
-                SpringPanel.Begin(StoreBtn, new Vector3(0, 1200, 0), 3);
+                SpringPanel.Begin(StorePage, new Vector3(0, 1200, 0), 3);
                 WorldSelect = true;
                 backAnim.SetBool("enter", true);
                 BackChange = 7;
@@ -1097,7 +1097,7 @@ public class New_worldSelection : MonoBehaviour {
         SocialNew_Menu.instance.IsSettings = false;
         Multibtn_Enabled.GetComponent<Collider>().enabled = true;
         gameplayGUIBtns.Switch_Home = false;
-        SpringPanel.Begin(StoreBtn, new Vector3(0f, 0, 0), 4);
+        SpringPanel.Begin(StorePage, new Vector3(0f, 0, 0), 4);
         BackChange = 3;
         BuyStarspage.gameObject.SetActive(false);
         TweenAlpha.Begin(totaldiam, 0.5f, 1f);
@@ -1133,7 +1133,7 @@ public class New_worldSelection : MonoBehaviour {
 
         if (BackChange == 3)
         {
-            SpringPanel.Begin(StoreBtn, new Vector3(0, 1200, 0), 8);
+            SpringPanel.Begin(StorePage, new Vector3(0, 1200, 0), 8);
             SoundBoy.GetComponent<AudioSource>().volume = sfxVolume;
             SoundBoy.GetComponent<AudioSource>().Play();
             CartPage.gameObject.SetActive(true);
@@ -1153,7 +1153,7 @@ public class New_worldSelection : MonoBehaviour {
         }
         else if (BackChange == 4)
         {
-            SpringPanel.Begin(StoreBtn, new Vector3(0, 1200, 0), 2);
+            SpringPanel.Begin(StorePage, new Vector3(0, 1200, 0), 2);
             WorldSelect = true;
             backAnim.SetBool("enter", true);
             BackChange = 7;
@@ -1177,7 +1177,7 @@ public class New_worldSelection : MonoBehaviour {
         if (!ChartboostDeathPit.isVideoPlaying)
         {
             BuyBttn = true;
-            SpringPanel.Begin(StoreBtn, new Vector3(0, 0, 0), 4);
+            SpringPanel.Begin(StorePage, new Vector3(0, 0, 0), 4);
             BuyStarspage.gameObject.SetActive(false);
             SoundBoy.GetComponent<AudioSource>().volume = sfxVolume;
             SoundBoy.GetComponent<AudioSource>().Play();
@@ -1205,37 +1205,37 @@ public class New_worldSelection : MonoBehaviour {
 	/// Passing true animates world 1's 15 level buttons in, false animates them out. Sublevel2 and
 	/// Sublevel3 do the same for their worlds.
 	/// </summary>
-	public void Sublevel1(bool sublevel1)
+	public void Sublevel1(bool enter)
 	{
-		subL1.SetBool("enter",sublevel1);
+		subL1.SetBool("enter",enter);
 
-		subL2.SetBool ("enter",sublevel1);
+		subL2.SetBool ("enter",enter);
 
-		subL3.SetBool ("enter",sublevel1);
+		subL3.SetBool ("enter",enter);
 
-        subL4.SetBool("enter", sublevel1);
+        subL4.SetBool("enter", enter);
 
-        subL5.SetBool("enter", sublevel1);
+        subL5.SetBool("enter", enter);
 
-        subL6.SetBool("enter", sublevel1);
+        subL6.SetBool("enter", enter);
 
-        subL7.SetBool("enter", sublevel1);
+        subL7.SetBool("enter", enter);
 
-        subL8.SetBool("enter", sublevel1);
+        subL8.SetBool("enter", enter);
 
-        subL9.SetBool("enter", sublevel1);
+        subL9.SetBool("enter", enter);
 
-        subL10.SetBool("enter", sublevel1);
+        subL10.SetBool("enter", enter);
 
-        subL11.SetBool("enter", sublevel1);
+        subL11.SetBool("enter", enter);
 
-        subL12.SetBool("enter", sublevel1);
+        subL12.SetBool("enter", enter);
 
-        subL13.SetBool("enter", sublevel1);
+        subL13.SetBool("enter", enter);
 
-        subL14.SetBool("enter", sublevel1);
+        subL14.SetBool("enter", enter);
 
-        subL15.SetBool("enter", sublevel1);
+        subL15.SetBool("enter", enter);
 
 
 
@@ -1243,75 +1243,75 @@ public class New_worldSelection : MonoBehaviour {
         SoundBoy.GetComponent<AudioSource>().volume = sfxVolume;
         SoundBoy.GetComponent<AudioSource>().Play();
 	}
-		public void Sublevel2(bool sublevel2)
+		public void Sublevel2(bool enter)
 		{
         SoundBoy.GetComponent<AudioSource>().volume = sfxVolume;
         SoundBoy.GetComponent<AudioSource>().Play();
-        subL21.SetBool("enter", sublevel2);
+        subL21.SetBool("enter", enter);
 
-        subL22.SetBool("enter", sublevel2);
+        subL22.SetBool("enter", enter);
 
-        subL23.SetBool("enter", sublevel2);
+        subL23.SetBool("enter", enter);
 
-        subL24.SetBool("enter", sublevel2);
+        subL24.SetBool("enter", enter);
 
-        subL25.SetBool("enter", sublevel2);
+        subL25.SetBool("enter", enter);
 
-        subL26.SetBool("enter", sublevel2);
+        subL26.SetBool("enter", enter);
 
-        subL27.SetBool("enter", sublevel2);
+        subL27.SetBool("enter", enter);
 
-        subL28.SetBool("enter", sublevel2);
+        subL28.SetBool("enter", enter);
 
-        subL29.SetBool("enter", sublevel2);
+        subL29.SetBool("enter", enter);
 
-        subL210.SetBool("enter", sublevel2);
+        subL210.SetBool("enter", enter);
 
-        subL211.SetBool("enter", sublevel2);
+        subL211.SetBool("enter", enter);
 
-        subL212.SetBool("enter", sublevel2);
+        subL212.SetBool("enter", enter);
 
-        subL213.SetBool("enter", sublevel2);
+        subL213.SetBool("enter", enter);
 
-        subL214.SetBool("enter", sublevel2);
+        subL214.SetBool("enter", enter);
 
-        subL215.SetBool("enter", sublevel2);
+        subL215.SetBool("enter", enter);
 
     }
 
-		public void Sublevel3(bool sublevel3)
+		public void Sublevel3(bool enter)
 		{
         SoundBoy.GetComponent<AudioSource>().volume = sfxVolume;
         SoundBoy.GetComponent<AudioSource>().Play();
-        subL31.SetBool("enter", sublevel3);
+        subL31.SetBool("enter", enter);
 
-        subL32.SetBool("enter", sublevel3);
+        subL32.SetBool("enter", enter);
 
-        subL33.SetBool("enter", sublevel3);
+        subL33.SetBool("enter", enter);
 
-        subL34.SetBool("enter", sublevel3);
+        subL34.SetBool("enter", enter);
 
-        subL35.SetBool("enter", sublevel3);
+        subL35.SetBool("enter", enter);
 
-        subL36.SetBool("enter", sublevel3);
+        subL36.SetBool("enter", enter);
 
-        subL37.SetBool("enter", sublevel3);
+        subL37.SetBool("enter", enter);
 
-        subL38.SetBool("enter", sublevel3);
+        subL38.SetBool("enter", enter);
 
-        subL39.SetBool("enter", sublevel3);
+        subL39.SetBool("enter", enter);
 
-        subL310.SetBool("enter", sublevel3);
+        subL310.SetBool("enter", enter);
 
-        subL311.SetBool("enter", sublevel3);
+        subL311.SetBool("enter", enter);
 
-        subL312.SetBool("enter", sublevel3);
+        subL312.SetBool("enter", enter);
 
-        subL313.SetBool("enter", sublevel3);
+        subL313.SetBool("enter", enter);
 
-        subL314.SetBool("enter", sublevel3);
+        subL314.SetBool("enter", enter);
 
-        subL315.SetBool("enter", sublevel3);
+        subL315.SetBool("enter", enter);
     }
 
 		/// <summary>

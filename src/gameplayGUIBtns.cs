@@ -21,7 +21,7 @@ public class gameplayGUIBtns : MonoBehaviour
     public Animator pause_home;
     public Animator ropeA;
     public static bool Adsonetim = true;
-    int change;
+    int pauseState;
     public UISprite pause_game, hamdanim;
     public GameObject StarCal;
     public GameObject helphand, helphand9;
@@ -383,15 +383,15 @@ public class gameplayGUIBtns : MonoBehaviour
             Detail_Timer = 0;
             onetime = false;
         }
-        // Escape acts as a three-way toggle: pause when change is 0 and no panel is open, resume
-        // when change is 1, or close the detail page when it is showing.
+        // Escape acts as a three-way toggle: pause when pauseState is 0 and no panel is open, resume
+        // when pauseState is 1, or close the detail page when it is showing.
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (Switch_Home != true)
             {
                 pausegame.volume = AudioManager.sfxVolume;
                 pausegame.Play();
-                if (change == 0 && (!PlayerController.detailpage_pause && !coillisiontest.Finish
+                if (pauseState == 0 && (!PlayerController.detailpage_pause && !coillisiontest.Finish
                     && !coillisiontest.isgameover) && !CheckFlag.earnpanel_enabled && !coillisiontest.hide_hud)
                 {
                     AudioFader.isPausedInGame = true;
@@ -413,14 +413,14 @@ public class gameplayGUIBtns : MonoBehaviour
                     // Pausing sets timeScale to 0; every path out of the pause (Escape,
                     // Pause_Resume, the restart and home buttons) must set it back to 1.
                     Time.timeScale = 0;
-                    // change is the pause state: 0 running, 1 paused. It is shared with Pause,
+                    // pauseState: 0 while the game runs, 1 while paused. It is shared with Pause,
                     // Pause_Resume and the Restart and Buy handlers, so each must leave it
                     // consistent.
-                    change += 1;
+                    pauseState += 1;
                     Enemy.FallOff = true;
                 }
 
-                else if (change == 1)
+                else if (pauseState == 1)
                 {
                     Debug.Log("Pause123");
                     Time.timeScale = 1.0f;
@@ -442,9 +442,9 @@ public class gameplayGUIBtns : MonoBehaviour
                     pause_game.GetComponent<Collider>().enabled = true;
                     Enemy.FallOff = false;
 
-                    change = 0;
+                    pauseState = 0;
                 }
-                else if (change == 0 && (PlayerController.detailpage_pause || coillisiontest.Finish) && !coillisiontest.hide_hud)
+                else if (pauseState == 0 && (PlayerController.detailpage_pause || coillisiontest.Finish) && !coillisiontest.hide_hud)
                 {
                     acclo_enabled.enabled = true;
                     startButton.volume = AudioManager.sfxVolume;
@@ -567,7 +567,7 @@ public class gameplayGUIBtns : MonoBehaviour
 
     /// <summary>
     /// Undoes Pause: timeScale back to 1, panel moved off-screen to y 1000, blur faded out and
-    /// change reset to 0. Enemies stay stopped while the level-5 tutorial flag is set.
+    /// pauseState reset to 0. Enemies stay stopped while the level-5 tutorial flag is set.
     /// </summary>
     public void Pause_Resume()
     {
@@ -586,7 +586,7 @@ public class gameplayGUIBtns : MonoBehaviour
         SpringPanel.Begin(pauseA, new Vector3(0f, 1000f, 0f), 8f);
         pause_game.spriteName = "Layer-3";
         pause_game.GetComponent<Collider>().enabled = true;
-        change = 0;
+        pauseState = 0;
         pauseresume.volume = AudioManager.sfxVolume;
         pauseresume.Play();
     }
@@ -611,9 +611,9 @@ public class gameplayGUIBtns : MonoBehaviour
         PlayerPrefs.SetInt("checkpoint_act2", 0);
         PlayerPrefs.SetInt("checkpoint_act3", 0);
         PlayerPrefs.SetInt("checkpoint_act4", 0);
-        // change is left at 1, the paused state, because the scene is about to be reloaded by the
+        // pauseState is left at 1, the paused state, because the scene is about to be reloaded by the
         // fade.
-        change = 1;
+        pauseState = 1;
 
         // Clearing this flag lets the achievement it guards be triggered again in the reloaded
         // level.
@@ -647,7 +647,7 @@ public class gameplayGUIBtns : MonoBehaviour
 
 
     /// <summary>
-    /// Toggles pause by the change value, like the Escape key. The blur, fader, help panel and
+    /// Toggles pause by the pauseState value, like the Escape key. The blur, fader, help panel and
     /// pause flags are set before the check, so on the resume branch they stay as if still paused.
     /// </summary>
     public void Pause()
@@ -668,7 +668,7 @@ public class gameplayGUIBtns : MonoBehaviour
         }
         AudioFader.isPausedInGame = true;
         CheckFlag.isGamePause = true;
-            if (change == 0)
+            if (pauseState == 0)
             {
                 pausegame.volume = AudioManager.sfxVolume;
                 pausegame.Play();
@@ -676,10 +676,10 @@ public class gameplayGUIBtns : MonoBehaviour
                 pause_game.spriteName = "playO";
                 pause_game.GetComponent<Collider>().enabled = false;
                 Time.timeScale = 0;
-                change += 1;
+                pauseState += 1;
                 Enemy.FallOff = true;
             }
-            else if (change == 1)
+            else if (pauseState == 1)
             {
                 pausegame.volume = AudioManager.sfxVolume;
                 pausegame.Play();
@@ -689,7 +689,7 @@ public class gameplayGUIBtns : MonoBehaviour
                 pause_game.GetComponent<Collider>().enabled = true;
                 Enemy.FallOff = false;
 
-                change = 0;
+                pauseState = 0;
             }
     }
 
@@ -900,14 +900,14 @@ public class gameplayGUIBtns : MonoBehaviour
             }
             AudioFader.isPausedInGame = true;
             CheckFlag.isGamePause = true;
-                // As in Pause, change goes to 1, so Escape then takes the resume branch.
-                if (change == 0)
+                // As in Pause, pauseState goes to 1, so Escape then takes the resume branch.
+                if (pauseState == 0)
                 {
                     SpringPanel.Begin(pauseA, new Vector3(0f, 22f, 0f), 8f);
                     pause_game.spriteName = "playO";
                     pause_game.GetComponent<Collider>().enabled = false;
                     Time.timeScale = 0;
-                    change += 1;
+                    pauseState += 1;
                     Enemy.FallOff = true;
                 }
         }
@@ -1129,8 +1129,8 @@ public class gameplayGUIBtns : MonoBehaviour
 			Switch_Level = true;
 			acclo_enabled.enabled = true;
 			Time.timeScale = 1.0f;
-			// The game runs again, so change goes back to 0 and the next pause tap pauses.
-			change = 0;
+			// The game runs again, so pauseState goes back to 0 and the next pause tap pauses.
+			pauseState = 0;
 
 			DeathPit_GamePlay.instance.Diamonds_Buy ();
 			pause_game.GetComponent<Collider> ().enabled = true;
