@@ -4,7 +4,7 @@ public class AccelerationFocus : MonoBehaviour {
 	public float speed = 0.03f;
 	public Transform top, bottom,left,right;
 	private float ay,az;
-	Vector3 temp = Vector3.zero;
+	Vector3 gyroOffset = Vector3.zero;
 
   	public float movementScale;
  
@@ -68,16 +68,16 @@ public class AccelerationFocus : MonoBehaviour {
 				Quaternion tilt = Input.gyro.attitude;
 				
 				
-				// Shifts only along the dominant tilt axis; when neither dominates, temp keeps its
+				// Shifts only along the dominant tilt axis; when neither dominates, gyroOffset keeps its
 				// previous value.
 				if (tilt.x > tilt.y * 2) {
-						temp = new Vector3(-tilt.y*15,0,0);
+						gyroOffset = new Vector3(-tilt.y*15,0,0);
 						
 				} else if (tilt.y > tilt.x * 2) {
-						temp = new Vector3(0,-tilt.x*25,0);
+						gyroOffset = new Vector3(0,-tilt.x*25,0);
 				 }
 				
-				transform.localPosition = temp;
+				transform.localPosition = gyroOffset;
 	}
 	}
 

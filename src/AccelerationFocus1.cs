@@ -165,15 +165,15 @@ public class AccelerationFocus1 : MonoBehaviour {
 	private void NormalizeY (){
 		// Unlike the Accelerate path, this value is not clamped, but it stays under 5 in size
 		// because this path only runs below a deviation of 0.1.
-		float clampedTimeToAcc_y = TimeToAcc_y *50;
+		float scaledTimeToAcc_y = TimeToAcc_y *50;
 		if (TimeToAcc_y >= 0.05f) {
-			top.localPosition = new Vector3(top.localPosition.x , clampedTimeToAcc_y , top.localPosition.z);
+			top.localPosition = new Vector3(top.localPosition.x , scaledTimeToAcc_y , top.localPosition.z);
 			transform.localPosition = Vector3.Lerp (transform.localPosition , top.localPosition, speed);
 			bottom.localPosition = Ref_bottom.localPosition;
 		} 
 
 		if (TimeToAcc_y <= -0.05f) {
-			bottom.localPosition = new Vector3(bottom.localPosition.x , clampedTimeToAcc_y , bottom.localPosition.z);
+			bottom.localPosition = new Vector3(bottom.localPosition.x , scaledTimeToAcc_y , bottom.localPosition.z);
 			transform.localPosition = Vector3.Lerp (transform.localPosition , bottom.localPosition, speed);
 			top.localPosition = Ref_top.localPosition;
 		}

@@ -19,15 +19,15 @@ public class CombineChildren : MonoBehaviour
 		for (int i = 0; i < componentsInChildren.Length; i++)
 		{
 			MeshFilter meshFilter = (MeshFilter)componentsInChildren[i];
-			Renderer component = componentsInChildren[i].GetComponent<Renderer>();
+			Renderer childRenderer = componentsInChildren[i].GetComponent<Renderer>();
 			MeshCombineUtility.MeshInstance meshInstance = default(MeshCombineUtility.MeshInstance);
 			meshInstance.mesh = meshFilter.sharedMesh;
-			if (component != null && component.enabled && meshInstance.mesh != null)
+			if (childRenderer != null && childRenderer.enabled && meshInstance.mesh != null)
 			{
 				// Bakes each child's transform relative to this object, so the combined mesh lines
 				// up under this transform.
 				meshInstance.transform = worldToLocalMatrix * meshFilter.transform.localToWorldMatrix;
-				Material[] sharedMaterials = component.sharedMaterials;
+				Material[] sharedMaterials = childRenderer.sharedMaterials;
 				for (int j = 0; j < sharedMaterials.Length; j++)
 				{
 					// Materials beyond the mesh's submesh count reuse its last submesh.
@@ -44,7 +44,7 @@ public class CombineChildren : MonoBehaviour
 						hashtable.Add(sharedMaterials[j], arrayList);
 					}
 				}
-				component.enabled = false;
+				childRenderer.enabled = false;
 			}
 		}
 		foreach (DictionaryEntry dictionaryEntry in hashtable)

@@ -2,21 +2,21 @@ using UnityEngine;
 
 public class DiamondVfx : MonoBehaviour
 {
-    float s;
+    float lifeLeft;
 	// Use this for initialization
 	void Start ()
 	{
 	    // With 0.01 taken off per frame, 0.8 lasts about 80 frames before the effect removes
 	    // itself, so its lifetime depends on frame rate.
-	    s = 0.8f;
+	    lifeLeft = 0.8f;
 	}
 	
 	// Update is called once per frame
 	void Update () 
     {
-        if(s>0)
+        if(lifeLeft>0)
         {
-            s -= 0.01f;
+            lifeLeft -= 0.01f;
         }
         else
         {

@@ -8,7 +8,7 @@ public class FollowCamFocus : MonoBehaviour
 
      public float speed;
 
-     Transform player;
+     Transform focus;
      bool startfollow;
 
      /// <summary>
@@ -23,7 +23,7 @@ public class FollowCamFocus : MonoBehaviour
      void Start()
      {
          startfollow = false;
-         player = GameObject.Find("CameraFocus").transform;
+         focus = GameObject.Find("CameraFocus").transform;
          target = GameObject.Find("CameraFocus").transform;
         
      }
@@ -35,7 +35,7 @@ public class FollowCamFocus : MonoBehaviour
          // where it was placed.
          if (!startfollow) 
          {
-             transform.position = new Vector3(player.transform.position.x, player.transform.position.y, player.transform.position.z);
+             transform.position = new Vector3(focus.transform.position.x, focus.transform.position.y, focus.transform.position.z);
              startfollow = true;
          }
          else
